@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class InitData : MonoBehaviour
+{
+    public LayerEnum? curLayerType;
+
+    public void changeTheCurLayerType(LayerEnum layerType)
+    {
+        curLayerType = layerType;
+    }
+}

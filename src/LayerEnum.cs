@@ -1,0 +1,6 @@
+public enum LayerEnum
+{
+    _ChooseLayer,
+    _TeachLayer,
+    _OptionLayer_
+}
