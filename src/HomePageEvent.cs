@@ -91,8 +91,6 @@ public class HomePageEvent : MonoBehaviour
         ScreenCapture.CaptureScreenshot("Screenshot.png", 0);
     }
 
-    static Social.ShareBoardDismissDelegate CMethod;
-    static Social.ShareDelegate CMethod1;
     public void goShare()
     {
         Social.ShareBoardDismissDelegate changeEvent = () =>
