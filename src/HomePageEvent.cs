@@ -104,13 +104,8 @@ public class HomePageEvent : MonoBehaviour
             if (stCode == 200)
             {
                 Debug.Log("xxxxxx  share success");
-                string ss = "success";
 
                 Debug.Log("直接分享");
-            }
-            else
-            {
-                string ss = "fail" + errorMsg;
             }
 
         };
