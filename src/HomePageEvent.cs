@@ -93,12 +93,12 @@ public class HomePageEvent : MonoBehaviour
 
     public void goShare()
     {
-        Social.ShareBoardDismissDelegate changeEvent = () =>
+        Social.ShareBoardDismissDelegate onDismiss = () =>
         {
             Debug.Log("xxxxxx  dismiss");
         };
 
-        Social.ShareDelegate changeEvent1 = (Platform platform, int stCode, string errorMsg) =>
+        Social.ShareDelegate onShare = (Platform platform, int stCode, string errorMsg) =>
         {
             // 200 is the success code of the share callback; any other code comes with errorMsg.
             if (stCode == 200)
@@ -113,8 +113,8 @@ public class HomePageEvent : MonoBehaviour
         string resultUrl = string.Format("itms-apps://ax.itunes.apple.com/WebObjects/MZStore.woa/wa/viewContentsUserReviews?type=Purple+Software&id={0}", appleID);
         Platform[] platforms = { Platform.QQ, Platform.QZONE, Platform.SINA, Platform.WEIXIN, Platform.WEIXIN_CIRCLE ,Platform.TWITTER ,Platform.FACEBOOK};
         // Set before the board opens, so the dismiss handler is in place when it closes.
-        Social.setDismissDelegate(changeEvent);
-        Social.OpenShareWithImagePath(platforms, "来看看我的分享",Application.persistentDataPath + "/Screenshot.png", "来看看我的分享 ", resultUrl, changeEvent1);
+        Social.setDismissDelegate(onDismiss);
+        Social.OpenShareWithImagePath(platforms, "来看看我的分享",Application.persistentDataPath + "/Screenshot.png", "来看看我的分享 ", resultUrl, onShare);
     }
 
     public void goTeach()
